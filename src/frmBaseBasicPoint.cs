@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using SNAP_WIN.Properties;
-using SNAPLib;
+using SNAP_WIN.SNAPLib;
 
 
 namespace SNAP_WIN
@@ -48,9 +48,9 @@ namespace SNAP_WIN
             {
                 switch (shpType)
                 {
-                    case (int)PSShapeFileType.Point:
-                    case (int)PSShapeFileType.PointM:
-                    case (int)PSShapeFileType.PointZ:
+                    case SHPT_POINT:
+                    case SHPT_POINTM:
+                    case SHPT_POINTZ:
                         break;
                     default:
                         MessageBox.Show("The input file is not a point shp.");

@@ -44,7 +44,7 @@ namespace SNAP_WIN{
 
         private System.ComponentModel.IContainer components;
 
-        public SNAPLib instanceSNAPLib;
+        public SNAPLib.SNAPLib instanceSNAPLib;
 
         protected String prFileName;
         protected System.Windows.Forms.SaveFileDialog svFileDlg;
@@ -130,7 +130,7 @@ namespace SNAP_WIN{
         public frmCommonFunctions() {
             InitializeComponent();
             
-            this.instanceSNAPLib = new SNAPLib();
+            this.instanceSNAPLib = new SNAPLib.SNAPLib();
 
           
 
@@ -165,7 +165,7 @@ namespace SNAP_WIN{
 
             if (this.onFileDlg.ShowDialog() == DialogResult.OK){
 
-                String fullFilePath = this.onFileDlg.FileName;
+                String fullFilePath = this.onFileDlg.FileName.Replace('/', '\\');
 
                 string fileNameWithoutExt = "";
                 string directry = "";

@@ -300,7 +300,7 @@ namespace SNAP_WIN
                 lpField = instanceSNAPLib.GetDBFFieldInfo(n, &i, &j, &k);
 
                 //整数、実数のみ追加
-                if (i == (int)DBFFieldType.FTDouble || i == (int)DBFFieldType.FTInteger)
+                if (i == FTDouble || i == FTInteger)
                 {
                     cmbbx.Items.Add(lpField);
                 }

@@ -60,9 +60,9 @@ namespace SNAP_WIN
 		{
 			if (ReferenceEquals(button, btnSelectNetworkLayer)) {
 				switch (shpType) {
-					case eShpType.PolyLine:
-					case eShpType.PolyLineM:
-					case eShpType.PolyLineZ:
+					case SHPT_ARC:
+					case SHPT_ARCM:
+					case SHPT_ARCZ:
 						setNetworkConboBoxItems(fileNameWithoutExt, directry);
 						return true;
 					default:
@@ -91,7 +91,7 @@ namespace SNAP_WIN
 			this.svFileDlg.Filter = prOutput1Filter;
 
 			if (svFileDlg.ShowDialog() == DialogResult.OK) {
-				string saveFullpath = svFileDlg.FileName;
+				string saveFullpath = svFileDlg.FileName.Replace('/', '\\');
 
 				string saveFldrPath = saveFullpath.Substring(0, saveFullpath.LastIndexOf("\\"));
 
@@ -120,7 +120,7 @@ namespace SNAP_WIN
 			this.svFileDlg.Filter = prOutput2Filter;
 
 			if (svFileDlg.ShowDialog() == DialogResult.OK) {
-				string saveFullpath = svFileDlg.FileName;
+				string saveFullpath = svFileDlg.FileName.Replace('/', '\\');
 
 				string saveFldrPath = saveFullpath.Substring(0, saveFullpath.LastIndexOf("\\"));
 

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SNAPLib;
+using SNAP_WIN.SNAPLib;
 
 namespace SNAP_WIN
 {
@@ -415,7 +415,7 @@ namespace SNAP_WIN
 
             if (this.svFileDlg.ShowDialog() == DialogResult.OK)
             {
-                string file = this.svFileDlg.FileName;
+                string file = this.svFileDlg.FileName.Replace('/', '\\');
                 string dir = file.Substring(0, file.LastIndexOf("\\"));
                 this.txtOutputPath3.Text = file;
 

@@ -1,0 +1,45 @@
+using System;
+
+namespace SNAP_WIN
+{
+    // Placeholders until the issues named in their messages are resolved.
+    public class frmCNND : frmbaseCrossPointPattern
+    {
+        public frmCNND() { throw new NotImplementedException("issue: Cross point pattern analysis"); }
+    }
+
+    public class frmCKFunc : frmbaseCrossPointPattern
+    {
+        public frmCKFunc() { throw new NotImplementedException("issue: Cross point pattern analysis"); }
+    }
+
+    public class frmVCKFunc : frmbaseCrossPointPattern
+    {
+        public frmVCKFunc() { throw new NotImplementedException("issue: Cross point pattern analysis"); }
+    }
+
+    public class frmB2BDistance : frmbaseBasicPoint
+    {
+        public frmB2BDistance() { throw new NotImplementedException("issue: Shortest-path distances"); }
+    }
+
+    public class frmB2NBDistance : frmbaseCrossPointPattern
+    {
+        public frmB2NBDistance() { throw new NotImplementedException("issue: Shortest-path distances"); }
+    }
+
+    public class frmKernelDensity : frmbaseBasicPoint
+    {
+        public frmKernelDensity() { throw new NotImplementedException("issue: Kernel density, interpolation and point clustering"); }
+    }
+
+    public class frmInterpolation : frmbaseBasicPoint
+    {
+        public frmInterpolation() { throw new NotImplementedException("issue: Kernel density, interpolation and point clustering"); }
+    }
+
+    public class frmClustering : frmbaseBasicPoint
+    {
+        public frmClustering() { throw new NotImplementedException("issue: Kernel density, interpolation and point clustering"); }
+    }
+}
