@@ -55,6 +55,7 @@ namespace SNAP_WIN
 		protected virtual void setNetworkConboBoxItems(string fileNameWithoutExt, string directry)
 		{
 			funcSetConboBoxItems(fileNameWithoutExt, directry, this.cboNetwork_LogicalLenFld);
+			funcSetConboBoxItems(fileNameWithoutExt, directry, this.cboDirectedField);
 		}
 		protected override bool checkShapeType(int shpType, string fileNameWithoutExt, string directry, Button button)
 		{
@@ -134,7 +135,7 @@ namespace SNAP_WIN
 
 		protected override void addComboBoxItems(int n, string fileNameWithoutExt, string directry, ComboBox cmbbx)
 		{
-			if (ReferenceEquals(cmbbx, cboNetwork_LogicalLenFld)) {
+			if (ReferenceEquals(cmbbx, cboNetwork_LogicalLenFld) || ReferenceEquals(cmbbx, cboDirectedField)) {
 				string Name = "";
 				int Typ = 0;
 				int MaxLen = 0;

@@ -1080,6 +1080,8 @@ namespace SNAP_WIN
         // ボタン「Execute」押下処理
         protected override bool fncExecute_Click(object sender, EventArgs e)
         {
+            // The hidden points path gives the folder for the network check's warning points.
+            this.txtOutputPath2.Text = this.txtOutputPath1.Text;
             if (!base.fncExecute_Click(sender, e))
             {
                 return false;

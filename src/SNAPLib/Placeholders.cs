@@ -5,27 +5,10 @@ namespace SNAP_WIN.SNAPLib
     // Placeholders until the issues named in their messages are resolved.
     public partial class SNAPLib
     {
-        private const string NetworkIssue = "issue: The network core";
         private const string VoronoiIssue = "issue: Voronoi and Delaunay diagrams on the network";
         private const string AutoIssue = "issue: Global auto point pattern analysis";
         private const string CrossIssue = "issue: Cross point pattern analysis";
 
-        public bool AddBoundary(string name, string dir, double buffer, bool isNetwork) { throw new NotImplementedException(NetworkIssue); }
-        public bool SetBoundary(double tolerance) { throw new NotImplementedException(NetworkIssue); }
-        public bool SetNetworkData(string name, string dir, string lengthField, bool is3D, string groupField, string directionField, int direction) { throw new NotImplementedException(NetworkIssue); }
-        public bool CheckNetwork() { throw new NotImplementedException(NetworkIssue); }
-        public bool CheckNetwork_Continue() { throw new NotImplementedException(NetworkIssue); }
-        public bool CheckNetwork_ClassifyNetwork() { throw new NotImplementedException(NetworkIssue); }
-        public void CheckNetwork_Abort() { throw new NotImplementedException(NetworkIssue); }
-        public bool CreateIndex() { throw new NotImplementedException(NetworkIssue); }
-        public bool OutputSegment(string path) { throw new NotImplementedException(NetworkIssue); }
-        public bool OutputNode(string path) { throw new NotImplementedException(NetworkIssue); }
-        public bool OutputLink(string path) { throw new NotImplementedException(NetworkIssue); }
-        public bool MakeResultNetworkShapeFile(string name, string dir, int calcType, int useZValue) { throw new NotImplementedException(NetworkIssue); }
-        public bool MakeResultPointShapeFile(string name, string dir, string typeField, int flg) { throw new NotImplementedException(NetworkIssue); }
-        public bool GenerateRandomPoints(int count) { throw new NotImplementedException(NetworkIssue); }
-        public bool MakeRandomPointShapeFile(string name, string dir) { throw new NotImplementedException(NetworkIssue); }
-        public void Dispose() { CloseDBF(); }
 
         public unsafe bool SetBasePointData(string name, string dir, string groupField, string valueField, double buffer, bool is3D, int* count) { throw new NotImplementedException(VoronoiIssue); }
         public bool Devide() { throw new NotImplementedException(VoronoiIssue); }

@@ -5,22 +5,6 @@ using Xunit;
 
 public class PickerTests
 {
-    /// <summary>
-    /// What openShapeFileDialog does with the file the open dialog returns.
-    /// </summary>
-    static bool Pick(Form form, string path, string textBox, string button)
-    {
-        string name = "", dir = "";
-        var args = new object[] { path, name, dir };
-        Ui.Call(form, "devideFilePath", args);
-        name = (string)args[1];
-        dir = (string)args[2];
-        int shpType = ((frmCommonFunctions)form).instanceSNAPLib.GetShapeType(name, dir);
-        bool accepted = (bool)Ui.Call(form, "checkShapeType", shpType, name, dir, Ui.Get<Button>(form, button));
-        if (accepted) Ui.Get<TextBox>(form, textBox).Text = path;
-        return accepted;
-    }
-
     [Fact]
     public void PickingLayersListsTheirNumericFields()
     {
@@ -32,12 +16,14 @@ public class PickerTests
 
         using (var form = new frmVoronoi())
         {
-            Assert.True(Pick(form, roads, "txtNetwork_Layer", "btnSelectNetworkLayer"));
+            Assert.True(Ui.Pick(form, roads, "txtNetwork_Layer", "btnSelectNetworkLayer"));
             Assert.Equal(roads, Ui.Get<TextBox>(form, "txtNetwork_Layer").Text);
             Assert.Equal(new[] { "LEN", "LANES" },
                 Ui.Get<ComboBox>(form, "cboNetwork_LogicalLenFld").Items.Cast<string>());
+            Assert.Equal(new[] { "LEN", "LANES" },
+                Ui.Get<ComboBox>(form, "cboDirectedField").Items.Cast<string>());
 
-            Assert.True(Pick(form, shops, "txtPoint_Layer", "btnSelectPointLayer"));
+            Assert.True(Ui.Pick(form, shops, "txtPoint_Layer", "btnSelectPointLayer"));
             Assert.Equal(new[] { "WEIGHT" },
                 Ui.Get<ComboBox>(form, "cboVoronoi_AdditiveField").Items.Cast<string>());
         }

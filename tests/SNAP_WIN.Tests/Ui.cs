@@ -50,4 +50,20 @@ static class Ui
     {
         return (bool)Call(form, "fncExecute_Click", form, EventArgs.Empty);
     }
+
+    /// <summary>
+    /// What openShapeFileDialog does with the file the open dialog returns.
+    /// </summary>
+    public static bool Pick(Form form, string path, string textBox, string button)
+    {
+        string name = "", dir = "";
+        var args = new object[] { path, name, dir };
+        Call(form, "devideFilePath", args);
+        name = (string)args[1];
+        dir = (string)args[2];
+        int shpType = ((SNAP_WIN.frmCommonFunctions)form).instanceSNAPLib.GetShapeType(name, dir);
+        bool accepted = (bool)Call(form, "checkShapeType", shpType, name, dir, Get<Button>(form, button));
+        if (accepted) Get<TextBox>(form, textBox).Text = path;
+        return accepted;
+    }
 }
