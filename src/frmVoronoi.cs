@@ -321,6 +321,8 @@ namespace SNAP_WIN
 
         protected override bool fncExecute_Click(System.Object sender, System.EventArgs e)
         {
+            // A blank max distance leaves the cells unlimited (-1).
+            if (txtMaxDistance.Text.Trim() != "" && !cmmnFunction.CheckTextBoxOfNumber(ref prdblMaxDistance, txtMaxDistance, true)) return false;
             if (!base.fncExecute_Click(sender, e))
             {
                 return false;

@@ -51,7 +51,6 @@ namespace SNAP_WIN.SNAPLib
         private List<Coordinate> places;
         private List<Segment> segments;
         private bool network3D;
-        private int networkDirection;
         private int[] netNo;
         private STRtree<int> segmentIndex;
         private List<Location> randomPoints;
@@ -59,6 +58,7 @@ namespace SNAP_WIN.SNAPLib
         private List<Link> links;
         private int[] nodeIds;
         private int[] linkOfSegment;
+        private List<int>[] placeSegments;
 
         private static bool isPolyline(int shpType)
         {
@@ -145,8 +145,9 @@ namespace SNAP_WIN.SNAPLib
 
             places = new List<Coordinate>();
             segments = new List<Segment>();
+            placeSegments = null;
             network3D = is3D;
-            networkDirection = direction;
+            pathDirection = direction;
             var grid = new Dictionary<long, List<int>>();
 
             foreach (Feature feature in features)
@@ -279,16 +280,26 @@ namespace SNAP_WIN.SNAPLib
             return true;
         }
 
+        /// <summary>The segments that meet at each place.</summary>
+        private List<int>[] adjacency()
+        {
+            if (placeSegments == null || placeSegments.Length != places.Count)
+            {
+                placeSegments = new List<int>[places.Count];
+                for (int p = 0; p < places.Count; p++) placeSegments[p] = new List<int>();
+                for (int s = 0; s < segments.Count; s++)
+                {
+                    placeSegments[segments[s].A].Add(s);
+                    placeSegments[segments[s].B].Add(s);
+                }
+            }
+            return placeSegments;
+        }
+
         /// <summary>Builds the links: chains of segments between nodes (places whose degree is not 2).</summary>
         private void buildLinks()
         {
-            var atPlace = new List<int>[places.Count];
-            for (int p = 0; p < places.Count; p++) atPlace[p] = new List<int>();
-            for (int s = 0; s < segments.Count; s++)
-            {
-                atPlace[segments[s].A].Add(s);
-                atPlace[segments[s].B].Add(s);
-            }
+            List<int>[] atPlace = adjacency();
             bool[] isNode = atPlace.Select(l => l.Count != 2).ToArray();
             links = new List<Link>();
             linkOfSegment = Enumerable.Repeat(-1, segments.Count).ToArray();
@@ -436,6 +447,10 @@ namespace SNAP_WIN.SNAPLib
                     CheckNetwork_ClassifyNetwork();
                     return writeShapes(name, dir, links.Select((l, i) => feature(line(linkCoordinates(l), withZ),
                         "LinkID", i, "NetNo", netNo[l.From], "Length", l.Length)));
+                case 1:
+                    if (voronoiLabel == null) return false;
+                    return writeShapes(name, dir, voronoiRuns().Select((r, i) => feature(line(r.Item1, withZ),
+                        "ID", i, "PointID", r.Item3 < 0 ? -1 : basePoints[r.Item3].Number, "Length", r.Item2)));
                 default:
                     return false;
             }
@@ -451,6 +466,21 @@ namespace SNAP_WIN.SNAPLib
                 for (int p = 0; p < places.Count; p++)
                 {
                     if (nodeIds[p] >= 0) features.Add(pointFeature(features.Count, places[p], typeField, PointType.Node, -1));
+                }
+            }
+            for (int i = 0; basePoints != null && i < basePoints.Count; i++)
+            {
+                NetPoint bp = basePoints[i];
+                if ((flg & (1 << (int)PointType.AccessPoint)) != 0)
+                    features.Add(pointFeature(features.Count, pointAt(bp.Loc.Seg, bp.Loc.Offset), typeField, PointType.AccessPoint, bp.Number));
+                if ((flg & (1 << (int)PointType.NonAccessPoint)) != 0)
+                    features.Add(pointFeature(features.Count, bp.Own, typeField, PointType.NonAccessPoint, bp.Number));
+            }
+            if ((flg & (1 << (int)PointType.BoundaryPoint)) != 0 && voronoiLabel != null)
+            {
+                foreach (Coordinate c in voronoiMeetings().Select(m => pointAt(m.Item1, m.Item2)).Distinct())
+                {
+                    features.Add(pointFeature(features.Count, c, typeField, PointType.BoundaryPoint, -1));
                 }
             }
             return writeShapes(name, dir, features);
@@ -502,6 +532,11 @@ namespace SNAP_WIN.SNAPLib
             segmentIndex = null;
             randomPoints = null;
             links = null;
+            basePoints = null;
+            nonBasePoints = null;
+            voronoiLabel = null;
+            delaunayPairs = null;
+            baseDistanceCache.Clear();
         }
     }
 }

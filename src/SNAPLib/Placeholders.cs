@@ -5,16 +5,10 @@ namespace SNAP_WIN.SNAPLib
     // Placeholders until the issues named in their messages are resolved.
     public partial class SNAPLib
     {
-        private const string VoronoiIssue = "issue: Voronoi and Delaunay diagrams on the network";
         private const string AutoIssue = "issue: Global auto point pattern analysis";
         private const string CrossIssue = "issue: Cross point pattern analysis";
 
 
-        public unsafe bool SetBasePointData(string name, string dir, string groupField, string valueField, double buffer, bool is3D, int* count) { throw new NotImplementedException(VoronoiIssue); }
-        public bool Devide() { throw new NotImplementedException(VoronoiIssue); }
-        public bool CalcShortestPath(int direction, double maxDistance, bool flag = false) { throw new NotImplementedException(VoronoiIssue); }
-        public bool CalcDelaunay(int type) { throw new NotImplementedException(VoronoiIssue); }
-        public bool MakeResultDelaunayShapeFile(string name, string dir, int useZValue) { throw new NotImplementedException(VoronoiIssue); }
 
         public void SetOutputLog(bool output) { throw new NotImplementedException(AutoIssue); }
         public bool ExecuteNND(int direction, int simulationCount, double interval, double upperLower) { throw new NotImplementedException(AutoIssue); }
