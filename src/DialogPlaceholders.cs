@@ -3,21 +3,6 @@ using System;
 namespace SNAP_WIN
 {
     // Placeholders until the issues named in their messages are resolved.
-    public class frmCNND : frmbaseCrossPointPattern
-    {
-        public frmCNND() { throw new NotImplementedException("issue: Cross point pattern analysis"); }
-    }
-
-    public class frmCKFunc : frmbaseCrossPointPattern
-    {
-        public frmCKFunc() { throw new NotImplementedException("issue: Cross point pattern analysis"); }
-    }
-
-    public class frmVCKFunc : frmbaseCrossPointPattern
-    {
-        public frmVCKFunc() { throw new NotImplementedException("issue: Cross point pattern analysis"); }
-    }
-
     public class frmB2BDistance : frmbaseBasicPoint
     {
         public frmB2BDistance() { throw new NotImplementedException("issue: Shortest-path distances"); }
