@@ -3,16 +3,6 @@ using System;
 namespace SNAP_WIN
 {
     // Placeholders until the issues named in their messages are resolved.
-    public class frmB2BDistance : frmbaseBasicPoint
-    {
-        public frmB2BDistance() { throw new NotImplementedException("issue: Shortest-path distances"); }
-    }
-
-    public class frmB2NBDistance : frmbaseCrossPointPattern
-    {
-        public frmB2NBDistance() { throw new NotImplementedException("issue: Shortest-path distances"); }
-    }
-
     public class frmKernelDensity : frmbaseBasicPoint
     {
         public frmKernelDensity() { throw new NotImplementedException("issue: Kernel density, interpolation and point clustering"); }
