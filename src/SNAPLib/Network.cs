@@ -451,6 +451,11 @@ namespace SNAP_WIN.SNAPLib
                     if (voronoiLabel == null) return false;
                     return writeShapes(name, dir, voronoiRuns().Select((r, i) => feature(line(r.Item1, withZ),
                         "ID", i, "PointID", r.Item3 < 0 ? -1 : basePoints[r.Item3].Number, "Length", r.Item2)));
+                case 2:
+                case 3:
+                    if (pieceValues == null) return false;
+                    return writeShapes(name, dir, pieceValues.Select((p, i) => feature(line(p.Item1, withZ),
+                        "ID", i, calcType == 2 ? "Density" : "Value", p.Item2)));
                 default:
                     return false;
             }
@@ -536,6 +541,8 @@ namespace SNAP_WIN.SNAPLib
             nonBasePoints = null;
             voronoiLabel = null;
             delaunayPairs = null;
+            pieceValues = null;
+            clusters = null;
             baseDistanceCache.Clear();
         }
     }
