@@ -85,7 +85,7 @@ namespace SNAP_WIN.SNAPLib
             }
         }
 
-        /// <summary>A numeric field's value, NaN when it is empty; false when the field is missing.</summary>
+        /// <summary>A numeric field's value, NaN when it is empty; false when the field is missing or not a number.</summary>
         private static bool readNumber(Feature feature, string field, out double value)
         {
             value = double.NaN;
@@ -93,12 +93,8 @@ namespace SNAP_WIN.SNAPLib
             {
                 return false;
             }
-            object v = feature.Attributes[field];
-            if (v != null && !(v is string && ((string)v).Trim() == ""))
-            {
-                value = Convert.ToDouble(v, CultureInfo.InvariantCulture);
-            }
-            return true;
+            string v = Convert.ToString(feature.Attributes[field], CultureInfo.InvariantCulture).Trim();
+            return v == "" || double.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
         }
 
         private static string num(double value)
@@ -543,6 +539,10 @@ namespace SNAP_WIN.SNAPLib
             delaunayPairs = null;
             pieceValues = null;
             clusters = null;
+            patternObserved = null;
+            patternRuns = null;
+            patternObservedPath = null;
+            patternExpectedPath = null;
             baseDistanceCache.Clear();
         }
     }

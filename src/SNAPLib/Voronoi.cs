@@ -245,8 +245,7 @@ namespace SNAP_WIN.SNAPLib
             {
                 return false;
             }
-            if (direction != pathDirection) baseDistanceCache.Clear();
-            pathDirection = direction;
+            setDirection(direction);
             pathMaxDistance = maxDistance;
             voronoiLabel = new int[places.Count];
             voronoiValue = dijkstra(basePoints.Select(b => b.Place).ToList(), basePoints.Select(b => b.Value).ToList(), voronoiLabel);
