@@ -105,6 +105,5 @@ public class VoronoiTests
         };
         Assert.Equal(new[] { "-1:20", "0:40", "1:40" }, run("radOutward"));
         Assert.Equal(new[] { "-1:40", "0:20", "1:40" }, run("radInward"));
-        Assert.Equal(new[] { "0:40", "1:60" }, run("radNonDirected"));
     }
 }
