@@ -142,6 +142,9 @@ namespace SNAP_WIN.SNAPLib
             places = new List<Coordinate>();
             segments = new List<Segment>();
             placeSegments = null;
+            netNo = null;
+            segmentIndex = null;
+            baseDistanceCache.Clear();
             network3D = is3D;
             pathDirection = direction;
             var grid = new Dictionary<long, List<int>>();

@@ -82,8 +82,7 @@ namespace SNAP_WIN.SNAPLib
                 metric.Point = features[i].Geometry.Coordinate;
                 int seg = segmentIndex.NearestNeighbour(new Envelope(metric.Point), -1, metric);
                 double t;
-                if (buffer > 0.0 && project(seg, metric.Point, out t) > buffer) continue;
-                project(seg, metric.Point, out t);
+                if (project(seg, metric.Point, out t) > buffer && buffer > 0.0) continue;
                 result.Add(new NetPoint
                 {
                     Number = i,
