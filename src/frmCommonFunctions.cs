@@ -187,6 +187,8 @@ namespace SNAP_WIN{
                 }
 
             }
+
+            instancePSControlRegister.CloseSubKey();
         }
 
 
@@ -266,9 +268,9 @@ namespace SNAP_WIN{
         protected bool checkFilePathExist(String filePath) {
             String name = filePath.Substring(filePath.LastIndexOf('\\') + 1);
 
-            // A path ending in a backslash, such as "C:\out\", has no name after it and fails
-            // here.
-            if (name == "") {
+            // A path ending in a backslash, such as "C:\out\", has no name after it, and a bare
+            // name such as "out.csv" has no folder; both fail here.
+            if (name == "" || filePath.LastIndexOf('\\') < 0) {
                 return false;
             }
             else {

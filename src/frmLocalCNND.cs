@@ -24,8 +24,8 @@ namespace SNAP_WIN
             this.prDefaultFileNameSHPPoint = "SANETLocalCNNDExpectedValue";
             this.pvDefaultFileNameGraphics = "SANETLocalCNNDGraphics";
 
-            this.txtOutputPath1.Text = strDefaultKey + "\\" + this.prDefaultFileNameSHPPolyline;
-            this.txtOutputPath2.Text = strDefaultKey + "\\" + this.prDefaultFileNameSHPPoint;
+            this.txtOutputPath1.Text = strDefaultKey + "\\" + this.prDefaultFileNameSHPPolyline + ".csv";
+            this.txtOutputPath2.Text = strDefaultKey + "\\" + this.prDefaultFileNameSHPPoint + ".csv";
 
 		}
 		

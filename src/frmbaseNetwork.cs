@@ -336,7 +336,9 @@ namespace SNAP_WIN
 		#region "    実行ボタン btnExecute_Click    "
 		protected void btnExecute_Click(object sender, System.EventArgs e)
 		{
-			this.fncExecute_Click(sender, e);
+			if (!this.fncExecute_Click(sender, e)) {
+				return;
+			}
 			this.progressBar.Value = 100; //値を設定する
 
 			instanceSNAPLib.Dispose(); //クラスのDispose

@@ -131,6 +131,17 @@ public class NetworkTests
     }
 
     [Fact]
+    public void AnOutputPathNeedsAFolder()
+    {
+        var data = new TestData();
+        using (var form = new frmNetwork())
+        {
+            Assert.True((bool)Ui.Call(form, "checkFilePathExist", data.Win("seg.csv")));
+            Assert.False((bool)Ui.Call(form, "checkFilePathExist", "seg.csv"));
+        }
+    }
+
+    [Fact]
     public void NetworkDataIsRefusedWhenItCannotBeRead()
     {
         var data = new TestData();

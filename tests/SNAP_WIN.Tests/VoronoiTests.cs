@@ -84,6 +84,23 @@ public class VoronoiTests
     }
 
     [Fact]
+    public void AFailedRunKeepsTheDialogOpenToRunAgain()
+    {
+        var data = new TestData();
+        var form = Diagram(new frmDelaunay(), data);
+        // One point has no Delaunay neighbour, so no lines are written and Execute fails.
+        data.Layer("points", new[] { TestData.Pt(10, 2) });
+        Ui.Click(form, "btnExecute_Click");
+        Assert.False(form.IsDisposed);
+        Assert.False(System.IO.File.Exists(System.IO.Path.Combine(data.Folder, "lines.shp")));
+
+        data.Layer("points", new[] { TestData.Pt(10, 2), TestData.Pt(85, -3), TestData.Pt(51, 30) });
+        Ui.Click(form, "btnExecute_Click");
+        Assert.True(form.IsDisposed);
+        Assert.Equal(2, data.Read("lines").Length);
+    }
+
+    [Fact]
     public void CellsFollowOneWayRoads()
     {
         var data = new TestData();
