@@ -100,9 +100,9 @@ namespace SNAP_WIN
             filePath = this.txtPoint_Layer.Text;
 
             //フォルダと拡張子なしのファイル名を分ける
-            devideFilePath(filePath, ref dir, ref fileName);
+            devideFilePath(filePath, ref fileName, ref dir);
 
-            if (instanceSNAPLib.AddBoundary(dir, fileName, 0, false) == false)
+            if (instanceSNAPLib.AddBoundary(fileName, dir, 0, false) == false)
             {
                 MessageBox.Show("Point boundary is not correct.");
                 return false;

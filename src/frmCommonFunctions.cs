@@ -253,12 +253,11 @@ namespace SNAP_WIN{
                 return false;
             }
 
-            // For "C:\data\roads.shp" this takes "C:\data", and the next line takes "roads"; both
-            // are passed to CheckShapeFileExist with "roads" first.
-            String fileNameWithoutDir = filePath.Substring(0, loc1);
-            String directry = filePath.Substring(loc1 + 1, loc2 - loc1 - 1);
+            // For "C:\data\roads.shp" this takes "C:\data", and the next line takes "roads".
+            String directry = filePath.Substring(0, loc1);
+            String fileNameWithoutExt = filePath.Substring(loc1 + 1, loc2 - loc1 - 1);
 
-            bool bl = this.instanceSNAPLib.CheckShapeFileExist(directry, fileNameWithoutDir);
+            bool bl = this.instanceSNAPLib.CheckShapeFileExist(fileNameWithoutExt, directry);
 
             return bl;
         }

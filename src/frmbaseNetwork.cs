@@ -167,10 +167,10 @@ namespace SNAP_WIN
 			string bdrDir = "";
 			string bdrLayerName;
 			bdrLayerName = this.txtNetwork_Layer.Text;
-			devideFilePath(bdrLayerName, ref bdrDir, ref bdrLayerFileNameWithoutExt); //パス分割
+			devideFilePath(bdrLayerName, ref bdrLayerFileNameWithoutExt, ref bdrDir); //パス分割
 
 			//'境界指定クラス
-			if (!instanceSNAPLib.AddBoundary(bdrDir, bdrLayerFileNameWithoutExt, 0.0, true)) {
+			if (!instanceSNAPLib.AddBoundary(bdrLayerFileNameWithoutExt, bdrDir, 0.0, true)) {
 				MessageBox.Show("Network boundary is not correct.");
 				return false;
 			}
