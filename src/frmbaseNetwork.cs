@@ -144,9 +144,9 @@ namespace SNAP_WIN
 				Name = instanceSNAPLib.GetDBFFieldInfo(n, ref Typ, ref MaxLen, ref DecNUM);
                 switch (Typ)
                 {
-                    case 2: // "N":
-                    case 1: // "C":
-                        //数値，文字のみ抽出
+                    case FTDouble:
+                    case FTInteger:
+                        //整数，実数のみ抽出
                         cmbbx.Items.Add(Name);
                         break;
                 }

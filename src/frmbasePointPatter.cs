@@ -668,9 +668,9 @@ namespace SNAP_WIN
             {
                 switch (shpType)
                 {
-                    case 1:
-                    case 11:
-                    case 21:
+                    case SHPT_POINT:
+                    case SHPT_POINTZ:
+                    case SHPT_POINTM:
                         this.setPointConboBoxItems(fileNameWithoutExt, directry);
                         return true;
                     default:
