@@ -257,9 +257,7 @@ namespace SNAP_WIN{
             String directry = filePath.Substring(0, loc1);
             String fileNameWithoutExt = filePath.Substring(loc1 + 1, loc2 - loc1 - 1);
 
-            bool bl = this.instanceSNAPLib.CheckShapeFileExist(fileNameWithoutExt, directry);
-
-            return bl;
+            return this.instanceSNAPLib.CheckShapeFileExist(fileNameWithoutExt, directry);
         }
 
 

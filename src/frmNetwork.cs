@@ -120,7 +120,6 @@ namespace SNAP_WIN
             if (svFileDlg.ShowDialog() == DialogResult.OK)
             {
                 string strFilePath = svFileDlg.FileName.Replace('/', '\\');
-                string strFileName = svFileDlg.FileNames[0];
                 string strFolderPath = strFilePath.Substring(0, strFilePath.LastIndexOf("\\"));
 
                 this.txtOutputPath3.Text = strFilePath;

@@ -404,9 +404,8 @@ namespace SNAP_WIN
             PSControlRegister register = new PSControlRegister();
             register.OpenSubKey();
             string defaultPath = register.GetDefaultKey();
-            string defaultFileName = pvDefaultFileNameGraphics;
 
-            this.svFileDlg.FileName = defaultFileName;
+            this.svFileDlg.FileName = pvDefaultFileNameGraphics;
             this.svFileDlg.InitialDirectory = defaultPath;
             this.svFileDlg.Title = Properties.Resources.MSG_COMMON_SET_FILE_FOR_SAVE;
             this.svFileDlg.RestoreDirectory = true;

@@ -129,7 +129,7 @@ namespace SNAP_WIN.SNAPLib
         public bool MakeResultClusterShapeFile(string name, string dir)
         {
             if (clusters == null) return false;
-            return writeShapes(name, dir, basePoints.Select((b, i) => (IFeature)feature(
+            return writeShapes(name, dir, basePoints.Select((b, i) => feature(
                 factory.CreatePoint(new Coordinate(pointAt(b.Loc.Seg, b.Loc.Offset).X, pointAt(b.Loc.Seg, b.Loc.Offset).Y)),
                 "ID", b.Number, "Cluster", clusters[i])));
         }

@@ -522,7 +522,7 @@ namespace SNAP_WIN.SNAPLib
         {
             if (randomPoints == null) return false;
             return writeShapes(name, dir, randomPoints.Select((r, i) =>
-                (IFeature)feature(factory.CreatePoint(new Coordinate(pointAt(r.Seg, r.Offset).X, pointAt(r.Seg, r.Offset).Y)), "ID", i)));
+                feature(factory.CreatePoint(new Coordinate(pointAt(r.Seg, r.Offset).X, pointAt(r.Seg, r.Offset).Y)), "ID", i)));
         }
 
         /// <summary>Drops all state.</summary>

@@ -374,7 +374,7 @@ namespace SNAP_WIN.SNAPLib
             {
                 NetPoint from = basePoints[p[0]], to = basePoints[p[1]];
                 double dist = distanceTo(baseDistances(p[0]), from.Loc, to.Loc);
-                return (IFeature)feature(line(new[] { places[from.Place], places[to.Place] }, false),
+                return feature(line(new[] { places[from.Place], places[to.Place] }, false),
                     "ID", i, "FromID", from.Number, "ToID", to.Number, "Dist", double.IsInfinity(dist) ? -1.0 : dist);
             }));
         }
