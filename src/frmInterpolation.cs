@@ -143,14 +143,14 @@ namespace SNAP_WIN
             if (cmbbx == cboValueField)
             {
                 string lpField = "";
-                int i = 0;
-                int j = 0;
-                int k = 0;
+                int type = 0;
+                int width = 0;
+                int decimals = 0;
 
-                lpField = instanceSNAPLib.GetDBFFieldInfo(n, &i, &j, &k);
+                lpField = instanceSNAPLib.GetDBFFieldInfo(n, &type, &width, &decimals);
 
                 //整数、実数のみ追加
-                if (i == FTDouble || i == FTInteger)
+                if (type == FTDouble || type == FTInteger)
                 {
                     cmbbx.Items.Add(lpField);
                 }
