@@ -431,15 +431,15 @@ namespace SNAP_WIN
                 return false;
             }
 
-            int boundaryStatus = 0;
+            int lpCount = 0;
             if (!instanceSNAPLib.SetBasePointData(prBPntFileNameWithoutExt, prBPntDirectry,
-                this.cboBasicPoint_GroupNoField.Text, "", 0, pr3D, &boundaryStatus))
+                this.cboBasicPoint_GroupNoField.Text, "", 0, pr3D, &lpCount))
             {
                 MessageBox.Show("Point boundary is not correct.");
                 return false;
             }
 
-            prBPntCount = boundaryStatus;
+            prBPntCount = lpCount;
 
             return true;
         }
@@ -643,15 +643,15 @@ namespace SNAP_WIN
             prBNPntFileName = this.txtNonPoint_Layer.Text;
             devideFilePath(prBNPntFileName, ref prBNPntFileNameWithoutExt, ref prBNPntDirectry);
 
-            int boundaryStatus = 0;
+            int lpCount = 0;
             if (!instanceSNAPLib.SetNonBasePointData(prBNPntFileNameWithoutExt, prBNPntDirectry,
-                this.cboBasicPoint_GroupNoField.Text, "", 0, pr3D, &boundaryStatus))
+                this.cboBasicPoint_GroupNoField.Text, "", 0, pr3D, &lpCount))
             {
                 MessageBox.Show("Point boundary is not correct.");
                 return false;
             }
 
-            prBNPntCount = boundaryStatus;
+            prBNPntCount = lpCount;
 
             return true;
         }
