@@ -102,7 +102,7 @@ namespace SNAP_WIN
             //フォルダと拡張子なしのファイル名を分ける
             devideFilePath(filePath, ref fileName, ref dir);
 
-            if (instanceSNAPLib.AddBoundary(fileName, dir, 0, false) == false)
+            if (instanceSNAPLib.AddBoundary(fileName, dir, prBuffer, false) == false)
             {
                 MessageBox.Show("Point boundary is not correct.");
                 return false;

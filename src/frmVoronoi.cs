@@ -346,7 +346,7 @@ namespace SNAP_WIN
             int lpCount = 0;
 
             if (!instanceSNAPLib.SetBasePointData(prBPntFileNameWithoutExt, prBPntDirectry,
-                                            cboBasicPoint_GroupNoField.Text, cboVoronoi_AdditiveField.Text, 0, pr3D, &lpCount))
+                                            cboBasicPoint_GroupNoField.Text, cboVoronoi_AdditiveField.Text, prBuffer, pr3D, &lpCount))
             {
                 System.Windows.Forms.MessageBox.Show("Point boundary is not correct.");
                 return false;

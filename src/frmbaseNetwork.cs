@@ -170,7 +170,7 @@ namespace SNAP_WIN
 			devideFilePath(bdrLayerName, ref bdrLayerFileNameWithoutExt, ref bdrDir); //パス分割
 
 			//'境界指定クラス
-			if (!instanceSNAPLib.AddBoundary(bdrLayerFileNameWithoutExt, bdrDir, 0.0, true)) {
+			if (!instanceSNAPLib.AddBoundary(bdrLayerFileNameWithoutExt, bdrDir, prBuffer, true)) {
 				MessageBox.Show("Network boundary is not correct.");
 				return false;
 			}

@@ -433,7 +433,7 @@ namespace SNAP_WIN
 
             int lpCount = 0;
             if (!instanceSNAPLib.SetBasePointData(prBPntFileNameWithoutExt, prBPntDirectry,
-                this.cboBasicPoint_GroupNoField.Text, "", 0, pr3D, &lpCount))
+                this.cboBasicPoint_GroupNoField.Text, "", prBuffer, pr3D, &lpCount))
             {
                 MessageBox.Show("Point boundary is not correct.");
                 return false;
@@ -645,7 +645,7 @@ namespace SNAP_WIN
 
             int lpCount = 0;
             if (!instanceSNAPLib.SetNonBasePointData(prBNPntFileNameWithoutExt, prBNPntDirectry,
-                this.cboBasicPoint_GroupNoField.Text, "", 0, pr3D, &lpCount))
+                this.cboBasicPoint_GroupNoField.Text, "", prBuffer, pr3D, &lpCount))
             {
                 MessageBox.Show("Point boundary is not correct.");
                 return false;
@@ -695,7 +695,7 @@ namespace SNAP_WIN
 
             strFileName = this.txtNonPoint_Layer.Text;
             devideFilePath(strFileName, ref strFileNameWithoutExt, ref strDirectry);
-            if (!instanceSNAPLib.AddBoundary(strFileNameWithoutExt, strDirectry, 0, false))
+            if (!instanceSNAPLib.AddBoundary(strFileNameWithoutExt, strDirectry, prBuffer, false))
             {
                 MessageBox.Show("Network boundary is not correct.");
                 return false;
