@@ -223,13 +223,13 @@ namespace SNAP_WIN{
 
         protected void funcSetConboBoxItems(string fileNameWithoutExt, string directry, ComboBox cmbbx) {
 
-            int num;
+            int fieldCount;
 
             cmbbx.Items.Clear();
 
-            num = this.instanceSNAPLib.GetDBFFieldCount(fileNameWithoutExt, directry);
+            fieldCount = this.instanceSNAPLib.GetDBFFieldCount(fileNameWithoutExt, directry);
 
-            for (int i = 0; i < num; i++) {
+            for (int i = 0; i < fieldCount; i++) {
 
                 addComboBoxItems(i, fileNameWithoutExt, directry, cmbbx);
 
